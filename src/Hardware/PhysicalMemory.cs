@@ -1,0 +1,52 @@
+using AMT.Properties.Languages;
+using System.ComponentModel.DataAnnotations;
+using System.Management;
+
+namespace AMT.Hardware
+{
+	public class PhysicalMemory
+	{
+		public PhysicalMemory()
+		{
+			ManagementObjectSearcher managementObjectSearcher = new("SELECT * FROM Win32_PhysicalMemory");
+			var module = managementObjectSearcher.Get();
+			// Counts every returned module row; the loop below narrows this to labelled banks.
+			_totalMemoryBanks = module.Count;
+
+			int totalUsedBanks = 0;
+
+			foreach (ManagementObject mo in module)
+            {
+				string test = mo["BankLabel"] as string;
+				// Only an exactly empty label is skipped; a null or missing label still counts as
+				// used.
+				if (test != string.Empty)
+				{
+					totalUsedBanks += 1;
+				}
+			}
+			_totalUsedMemoryBanks = totalUsedBanks;
+
+
+		}
+
+		private readonly int _totalMemoryBanks;
+		[Display(Name = "totalAvailableMemoryBanks", ResourceType = typeof(Language))]
+		public int TotalMemoryBanks
+		{
+			get
+			{
+				return _totalMemoryBanks;
+			}
+		}
+		private readonly int _totalUsedMemoryBanks;
+		[Display(Name = "totalUsedMemoryBanks", ResourceType = typeof(Language))]
+		public int TotalUsedMemoryBanks
+		{
+			get
+			{
+				return _totalUsedMemoryBanks;
+			}
+		}
+	}
+}
