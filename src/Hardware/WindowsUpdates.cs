@@ -16,7 +16,7 @@ namespace AMT.Hardware
             // Late-bound COM object of the Windows Update Agent. Members are resolved only at
             // runtime, so a misspelled call fails when it runs, not at compile time.
             dynamic updateSession = Microsoft.VisualBasic.Interaction.CreateObject("Microsoft.Update.Session");
-            var updateSearcher = updateSession.CreateupdateSearcher();
+            var updateSearcher = updateSession.CreateUpdateSearcher();
             // Only drivers that are not yet installed are returned.
             var searchResult = updateSearcher.Search("IsInstalled=0 and Type='Driver'");
 

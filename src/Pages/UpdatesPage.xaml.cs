@@ -49,9 +49,9 @@ public partial class UpdatesPage : Page
         _viewModel.UpdateInProgress = true;
         var task = Task.Run(() =>
         {
-            // Only checked drivers still Available or Failed are installed, so failed ones can be
+            // Only checked drivers still NotInstalled or Failed are installed, so failed ones can be
             // retried. UpdateCanExecute uses the same filter; keep the two in step.
-            var drivers = _viewModel.AvailableDriversViewModel.Where(x => x.IsChecked && (x.AvailableDriver.DriverState == DriverState.Available || x.AvailableDriver.DriverState == DriverState.Failed)).Select(x => x.AvailableDriver);
+            var drivers = _viewModel.AvailableDriversViewModel.Where(x => x.IsChecked && (x.AvailableDriver.DriverState == DriverState.NotInstalled || x.AvailableDriver.DriverState == DriverState.Failed)).Select(x => x.AvailableDriver);
 
             updates.UpdateDrivers(drivers);
 
@@ -65,7 +65,7 @@ public partial class UpdatesPage : Page
         if (_viewModel.AvailableDriversViewModel == null || _viewModel.UpdateInProgress)
             return false;
 
-        return _viewModel.AvailableDriversViewModel.Where(x => x.IsChecked && (x.AvailableDriver.DriverState == DriverState.Available || x.AvailableDriver.DriverState == DriverState.Failed)).Count() > 0;
+        return _viewModel.AvailableDriversViewModel.Where(x => x.IsChecked && (x.AvailableDriver.DriverState == DriverState.NotInstalled || x.AvailableDriver.DriverState == DriverState.Failed)).Count() > 0;
     }
 
 }
