@@ -19,7 +19,11 @@ public class ObjectExtensionsTests
         public string? Text { get; } = null;
 
         [Display(Name = "Disks")]
-        public Dictionary<string, Disk> Disks { get; } = new();
+        public Dictionary<string, Disk> Disks { get; } = new()
+        {
+            ["C:"] = new Disk("C:", "1.00 GB", "512.00 MB"),
+            ["D:"] = new Disk("D:", "2.00 GB", "1.00 GB")
+        };
     }
 
     class Undescribed
@@ -53,7 +57,7 @@ public class ObjectExtensionsTests
         var rows = new Described().ToPropertiesArray().ToList();
 
         Assert.Equal(new KeyValuePair<string, string>("Label", ""), rows[0]);
-        Assert.Single(rows);
+        Assert.Equal(new[] { "C:", "1.00 GB", "512.00 MB", "D:", "2.00 GB", "1.00 GB" }, rows.Skip(1).Select(r => r.Value));
         Assert.Throws<InvalidOperationException>(() => new Undescribed().ToPropertiesArray().ToList());
     }
 }
