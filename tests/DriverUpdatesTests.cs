@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using AMT.Commands;
 using AMT.Hardware;
 

@@ -34,13 +34,21 @@ public class ObjectExtensionsTests
     [Fact]
     public void FormatByteSize_StepsThroughUnits()
     {
-        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        var previous = CultureInfo.CurrentCulture;
+        try
+        {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 
-        Assert.Equal("", ((ulong?)null).FormatByteSize());
-        Assert.Equal("1,023.00 B", ((ulong?)1023).FormatByteSize());
-        Assert.Equal("1.50 KB", ((ulong?)1536).FormatByteSize());
-        Assert.Equal("5.00 MB", ((ulong?)(5 * 1024 * 1024)).FormatByteSize());
-        Assert.Equal("16.00 GB", ((ulong?)17179869184).FormatByteSize());
+            Assert.Equal("", ((ulong?)null).FormatByteSize());
+            Assert.Equal("1,023.00 B", ((ulong?)1023).FormatByteSize());
+            Assert.Equal("1.50 KB", ((ulong?)1536).FormatByteSize());
+            Assert.Equal("5.00 MB", ((ulong?)(5 * 1024 * 1024)).FormatByteSize());
+            Assert.Equal("16.00 GB", ((ulong?)17179869184).FormatByteSize());
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = previous;
+        }
     }
 
     [Fact]
