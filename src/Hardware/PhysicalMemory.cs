@@ -10,8 +10,12 @@ namespace AMT.Hardware
 		{
 			ManagementObjectSearcher managementObjectSearcher = new("SELECT * FROM Win32_PhysicalMemory");
 			var module = managementObjectSearcher.Get();
-			// Counts every returned module row; the loop below narrows this to labelled banks.
-			_totalMemoryBanks = module.Count;
+			// Counts the slots of the system memory arrays, filled or empty.
+			using ManagementObjectSearcher arraySearcher = new("SELECT MemoryDevices FROM Win32_PhysicalMemoryArray WHERE Use = 3");
+			foreach (ManagementObject array in arraySearcher.Get())
+			{
+				_totalMemoryBanks += Convert.ToInt32(array["MemoryDevices"]);
+			}
 
 			int totalUsedBanks = 0;
 
