@@ -9,7 +9,7 @@ namespace AMT.Hardware
 		public PhysicalMemory()
 		{
 			ManagementObjectSearcher managementObjectSearcher = new("SELECT * FROM Win32_PhysicalMemory");
-			var module = managementObjectSearcher.Get();
+			var modules = managementObjectSearcher.Get();
 			// Counts the slots of the system memory arrays, filled or empty.
 			using ManagementObjectSearcher arraySearcher = new("SELECT MemoryDevices FROM Win32_PhysicalMemoryArray WHERE Use = 3");
 			foreach (ManagementObject array in arraySearcher.Get())
@@ -19,12 +19,12 @@ namespace AMT.Hardware
 
 			int totalUsedBanks = 0;
 
-			foreach (ManagementObject mo in module)
+			foreach (ManagementObject mo in modules)
             {
-				string test = mo["BankLabel"] as string;
+				string bankLabel = mo["BankLabel"] as string;
 				// Only an exactly empty label is skipped; a null or missing label still counts as
 				// used.
-				if (test != string.Empty)
+				if (bankLabel != string.Empty)
 				{
 					totalUsedBanks += 1;
 				}
