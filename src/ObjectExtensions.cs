@@ -42,7 +42,7 @@ public static class ObjectExtensions
 
         foreach (var prop in properties)
         {
-            string displayAttribute = prop.GetCustomAttributes(typeof(DisplayAttribute), true)
+            string displayName = prop.GetCustomAttributes(typeof(DisplayAttribute), true)
         .Cast<DisplayAttribute>()
         .Single().GetName();
 
@@ -52,8 +52,7 @@ public static class ObjectExtensions
                 foreach (var value in propValue)
                 {
 
-                    var s = value.Value.ToPropertiesArray();
-                    foreach (var item in s)
+                    foreach (var item in value.Value.ToPropertiesArray())
                     {
                         yield return item;
                     }
@@ -62,15 +61,8 @@ public static class ObjectExtensions
                 continue;
             }
 
-            var item2 = new
-            {
-                Key = displayAttribute,
-                Value = prop.GetValue(_object)?.ToString()
-
-            };
-
             // Null values are shown as empty strings.
-            yield return new KeyValuePair<string, string>(item2.Key, item2.Value ?? "");
+            yield return new KeyValuePair<string, string>(displayName, prop.GetValue(_object)?.ToString() ?? "");
         }
     }
 
