@@ -27,7 +27,6 @@ namespace AMT.Hardware
 		private void ExecuteCommand(string Command)
 		{
 			ProcessStartInfo ProcessInfo;
-			Process Process;
 			// /K keeps the shell open after chkdsk ends; with shell execute on, output is not
 			// redirected and CreateNoWindow has no effect.
 			ProcessInfo = new ProcessStartInfo("cmd.exe", "/K " + Command)
@@ -35,7 +34,7 @@ namespace AMT.Hardware
 				CreateNoWindow = true,
 				UseShellExecute = true
 			};
-			Process = Process.Start(ProcessInfo);
+			Process.Start(ProcessInfo);
 		}
 		/// <summary>
 		/// async void: callers cannot await the scan or catch its exceptions, and it returns once

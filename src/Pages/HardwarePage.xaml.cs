@@ -89,8 +89,6 @@ public partial class HardwarePage : Page
                 var phys = Hardware.PhysicalMemory.ToPropertiesArray().ToList();
                 var computer = Hardware.ComputerSystem.ToPropertiesArray().ToList();
 
-                values = new List<KeyValuePair<string, string>>() { };
-
                 // This assumes TotalPhysicalMemory comes first. It is declared first in
                 // ComputerSystem, and GetProperties returns it in that position.
                 var totalPhysicalMemory = computer[0];

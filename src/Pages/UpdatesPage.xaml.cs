@@ -21,7 +21,7 @@ public partial class UpdatesPage : Page
         _viewModel.ProgressVisibility = Visibility.Visible;
         // The search runs off the UI thread. ItemsSource is a control property, so it is set
         // through Dispatcher.
-        var task = Task.Run(() =>
+        Task.Run(() =>
         {
             List<AvailableDriver> availableDrivers = updates.GetAvailableDriverUpdates();
 
@@ -47,7 +47,7 @@ public partial class UpdatesPage : Page
     public void Update()
     {
         _viewModel.UpdateInProgress = true;
-        var task = Task.Run(() =>
+        Task.Run(() =>
         {
             // Only checked drivers still NotInstalled or Failed are installed, so failed ones can be
             // retried. UpdateCanExecute uses the same filter; keep the two in step.
